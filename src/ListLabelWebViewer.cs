@@ -243,6 +243,8 @@ namespace evrilix.ListLabel13
 			PluginObject = PluginObject + " <param name=\"ShowThumbnails\" value=\"" + (this.ShowThumbnails ? "True":"False") +"\">\n";
 			// Enabled is inherited from WebControl; False disables interaction in the plugin.
 			PluginObject = PluginObject + " <param name=\"Enabled\" value=\"" + (this.Enabled ? "True":"False") +"\">\n";
+			// Browsers without ActiveX show what stands inside the object tag after the params.
+			PluginObject = PluginObject + this.ActiveXNotSupportedText + "\n";
 			PluginObject = PluginObject + "</object>\n";
 			writer.Write(PluginObject);
 		}

@@ -665,7 +665,7 @@ namespace evrilix.ListLabel13
         static extern uint CtlGetInternalBitmapCount();
         [DllImport("cmct13.dll", EntryPoint = "_CtlPaintPushButtonBMP@20", ExactSpelling = true)]
         static extern void CtlPaintPushButtonBMP(IntPtr hDC, int nBitmap, int nState,
-                                                                int pRC, [MarshalAs(UnmanagedType.Bool)]bool bCenter);
+                                                                IntPtr pRC, [MarshalAs(UnmanagedType.Bool)]bool bCenter);
         [DllImport("cmct13.dll", EntryPoint = "_CtlJobOpen@0", ExactSpelling = true)]
         static extern void CtlJobOpen();
         [DllImport("cmct13.dll", EntryPoint = "_CtlJobClose@0", ExactSpelling = true)]
@@ -828,10 +828,8 @@ namespace evrilix.ListLabel13
             // Each paint opens and closes its own job around the native call, so painting never
             // depends on a job left open by PrepareListBox.
             CtlJobOpen();
-            // The rectangle is passed as a 32-bit int, so the pointer is truncated to 32 bits;
-            // ToInt32 throws OverflowException if the address does not fit, as can happen in a
-            // 64-bit process.
-            CtlPaintPushButtonBMP(device, Convert.ToInt32(iconId), 0, rectPtr.ToInt32(), true);
+            // The rectangle is passed as a pointer to the native RECT buffer.
+            CtlPaintPushButtonBMP(device, Convert.ToInt32(iconId), 0, rectPtr, true);
             // The HDC must be released before any further managed drawing on this Graphics; a
             // Graphics with an outstanding HDC throws on GDI+ calls.
             graphics.ReleaseHdc(device);
