@@ -10,7 +10,6 @@ namespace evrilix.ListLabel13
     /// The component that owns one job of the report engine: its variables, its designer actions,
     /// the designer and the evaluation of expressions.
     /// </summary>
-    [ToolboxBitmap(typeof(resfinder), "listlabel13.ListLabel.bmp")]
     public class ListLabel : Component
     {
         /// <summary>
@@ -34,7 +33,6 @@ namespace evrilix.ListLabel13
         /// <summary>
         /// Gets the engine's API for this instance's job.
         /// </summary>
-        [Browsable(false)]
         public LlCore Core
         {
             get
@@ -46,7 +44,6 @@ namespace evrilix.ListLabel13
         /// <summary>
         /// Gets the variables; whatever enters the collection is defined in the engine.
         /// </summary>
-        [Browsable(false)]
         public VariableCollection Variables
         {
             get
@@ -58,7 +55,6 @@ namespace evrilix.ListLabel13
         /// <summary>
         /// Gets the actions that <see cref="Design"/> adds to the designer.
         /// </summary>
-        [Category("Designer")]
         public DesignerActionCollection DesignerActions
         {
             get

@@ -80,7 +80,7 @@ public class ExpressionEvaluatorTests
     [Theory]
     [InlineData("Missing * 2", "Missing")]
     [InlineData("", "empty")]
-    [InlineData("Qty *", "")]
+    [InlineData("Qty *", "*")]
     public void AnExpressionTheEngineCannotEvaluateThrowsItsErrorText(string expression, string named)
     {
         ExpressionEvaluator evaluator = new ExpressionEvaluator(new Hashtable { { "Qty", 4 } });
