@@ -116,10 +116,8 @@ namespace evrilix.ListLabel13.Dom
     /// </summary>
     public virtual ListLabelDomItem NewItem(int index, string type)
     {
-      ListLabelDomItem item = new ListLabelDomItem(domItem.Parent,
+      return new ListLabelDomItem(domItem.Parent,
         domItem.Parent.Core.LlDomCreateSubobject(domItem.Handle, index, type));
-      item.InternalObjectType = type;
-      return item;
     }
     /// <summary>
     /// Inserts the wrapper of an item made by <see cref="NewItem"/> at the same index.
