@@ -281,10 +281,13 @@ namespace evrilix.ListLabel13
             return dom[handle].Items.Count;
         }
 
-        /// <summary>The handle of the item at the index of an object's list.</summary>
+        /// <summary>The handle of the item at the index of an object's list; like a named sub-object, an item not there yet is made on its first request.</summary>
         public int LlDomGetSubobject(int handle, int index)
         {
-            return dom[handle].Items[index];
+            List<int> items = dom[handle].Items;
+            while (items.Count <= index)
+                items.Add(NewNode());
+            return items[index];
         }
 
         /// <summary>Creates an item at the index of an object's list and returns its handle. The type is the engine's and means nothing to this tree.</summary>

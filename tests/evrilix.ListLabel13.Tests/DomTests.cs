@@ -41,7 +41,12 @@ public class DomTests
             Assert.Equal(2, again.Objects.Count);
             Assert.IsType<ListLabelDomPropertyOutputFormatterCurrency>(text.Paragraphs[0].OutputFormatter);
             Assert.Equal("Hello", text.Paragraphs[0].Contents);
-            Assert.Equal("2", Assert.IsType<ListLabelDomPropertyChartEnginePie3D>(chart.Definition.ChartEngine).ColorMode);
+            ListLabelDomPropertyChartEnginePie3D pie3D = Assert.IsType<ListLabelDomPropertyChartEnginePie3D>(chart.Definition.ChartEngine);
+            Assert.Equal("2", pie3D.ColorMode);
+            Assert.Equal(pie3D.YAxis.Handle, pie3D.YAxis.Handle);
+            chart.Definition.SetChartType(LlChartType.Pie2D);
+            ListLabelDomPropertyChartEnginePie2D pie2D = (ListLabelDomPropertyChartEnginePie2D)chart.Definition.ChartEngine;
+            Assert.Equal(pie2D.YAxis.Handle, pie2D.YAxis.Handle);
             chart.Definition.SetChartType(LlChartType.Bar3DStacked);
             Assert.IsType<ListLabelDomPropertyChartEngineBar3DStacked>(chart.Definition.ChartEngine);
         }
