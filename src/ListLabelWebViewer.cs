@@ -30,7 +30,7 @@ namespace evrilix.ListLabel13
 				ViewState["FileURL"] = "";
 				ViewState["CabFileURL"] = "cmll13v.cab";
 				ViewState["CabFileVersion"] = "13,0,0,0";
-				ViewState["ActiveXNotSupportedText"] = "<p>ActiveX support disabled. Unable to show plugin...</p>";
+				ViewState["ActiveXNotSupportedText"] = "<p>It seems as if you have ActiveX support disabled in your Browser's security page.</p>";
 				ViewState["ToolBarEnabled"] = true;
 				// The cast to Unit makes a pixel unit, so the Width and Height getters can cast
 				// back without a null check; clearing either key in ViewState would make its

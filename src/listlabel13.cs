@@ -730,8 +730,8 @@ namespace evrilix.ListLabel13
             editorService.DropDownControl(control);
 
             // If nothing new was chosen, SelectedItem is whatever PrepareListBox preselected, or
-            // null if the old value was not in the list.
-            value = control.SelectedItem;
+            // null if the old value was not in the list; then the old value is kept.
+            value = control.SelectedItem ?? value;
             return value;
         }
 
@@ -796,8 +796,8 @@ namespace evrilix.ListLabel13
 
             // The 18 x 22 swatch behind the icon matches the row height; the text starts at +20,
             // just past it.
-            e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(236, 233, 216)), 
-                new Rectangle(e.Bounds.Left, e.Bounds.Top, 18, 22));
+            using (SolidBrush swatch = new SolidBrush(Color.FromArgb(236, 233, 216)))
+                e.Graphics.FillRectangle(swatch, new Rectangle(e.Bounds.Left, e.Bounds.Top, 18, 22));
             this.DrawCtlIcon(e.Index, e.Graphics, new Point(e.Bounds.Left + 1, e.Bounds.Top + 4));
             e.Graphics.DrawString(e.Index.ToString(), e.Font, Brushes.Black, new PointF(e.Bounds.Left + 20, e.Bounds.Top + 4));
         }

@@ -49,6 +49,6 @@ public class WebViewerTests
         Assert.Equal(Unit.Pixel(300), viewer.Height);
         Assert.True(viewer.ToolBarEnabled);
         Assert.True(viewer.ShowThumbnails);
-        Assert.Contains("<p>ActiveX support disabled. Unable to show plugin...</p>\n</object>", Render(viewer));
+        Assert.Contains("<p>It seems as if you have ActiveX support disabled in your Browser's security page.</p>\n</object>", Render(viewer));
     }
 }
