@@ -38,7 +38,7 @@ namespace evrilix.ListLabel13.Dom
       {
         // Every read wraps the current ZAxes object in a new instance, so repeated reads do not
         // return the same wrapper.
-        return (ListLabelDomPropertyValueAxisArray)(new ListLabelDomPropertyValueAxisArray(GetObject("ZAxes")));
+        return new ListLabelDomPropertyValueAxisArray(GetObject("ZAxes"));
       }
     }
     /// <summary>
@@ -48,7 +48,7 @@ namespace evrilix.ListLabel13.Dom
     {
       get
       {
-        return (ListLabelDomPropertyCategoryAxis)(new ListLabelDomPropertyCategoryAxis(GetObject("YAxis")));
+        return new ListLabelDomPropertyCategoryAxis(GetObject("YAxis"));
       }
     }
     /// <summary>
@@ -58,7 +58,7 @@ namespace evrilix.ListLabel13.Dom
     {
       get
       {
-        return (ListLabelDomPropertyCategoryAxis)(new ListLabelDomPropertyCategoryAxis(GetObject("XAxis")));
+        return new ListLabelDomPropertyCategoryAxis(GetObject("XAxis"));
       }
     }
     /// <summary>
@@ -68,7 +68,7 @@ namespace evrilix.ListLabel13.Dom
     {
       get
       {
-        return (ListLabelDomPropertyFilling)(new ListLabelDomPropertyFilling(GetObject("Filling")));
+        return new ListLabelDomPropertyFilling(GetObject("Filling"));
       }
     }
     /// <summary>
@@ -79,7 +79,7 @@ namespace evrilix.ListLabel13.Dom
       get
       {
         // Every read wraps the current SecondaryValueAxis object in a new instance.
-        return (ListLabelDomPropertyChartSecondaryValueAxis)(new ListLabelDomPropertyChartSecondaryValueAxis(GetObject("SecondaryValueAxis")));
+        return new ListLabelDomPropertyChartSecondaryValueAxis(GetObject("SecondaryValueAxis"));
       }
     }
     /// <summary>
@@ -200,7 +200,7 @@ namespace evrilix.ListLabel13.Dom
     {
       get
       {
-        return (ListLabelDomPropertyValueAxisArray)(new ListLabelDomPropertyValueAxisArray(GetObject("ZAxes")));
+        return new ListLabelDomPropertyValueAxisArray(GetObject("ZAxes"));
       }
     }
     /// <summary>
@@ -210,7 +210,7 @@ namespace evrilix.ListLabel13.Dom
     {
       get
       {
-        return (ListLabelDomPropertyCategoryAxis)(new ListLabelDomPropertyCategoryAxis(GetObject("YAxis")));
+        return new ListLabelDomPropertyCategoryAxis(GetObject("YAxis"));
       }
     }
     /// <summary>
@@ -220,7 +220,7 @@ namespace evrilix.ListLabel13.Dom
     {
       get
       {
-        return (ListLabelDomPropertyCategoryAxis)(new ListLabelDomPropertyCategoryAxis(GetObject("XAxis")));
+        return new ListLabelDomPropertyCategoryAxis(GetObject("XAxis"));
       }
     }
     /// <summary>
@@ -230,7 +230,7 @@ namespace evrilix.ListLabel13.Dom
     {
       get
       {
-        return (ListLabelDomPropertyFilling)(new ListLabelDomPropertyFilling(GetObject("Filling")));
+        return new ListLabelDomPropertyFilling(GetObject("Filling"));
       }
     }
     /// <summary>
@@ -240,7 +240,7 @@ namespace evrilix.ListLabel13.Dom
     {
       get
       {
-        return (ListLabelDomPropertyChartSecondaryValueAxis)(new ListLabelDomPropertyChartSecondaryValueAxis(GetObject("SecondaryValueAxis")));
+        return new ListLabelDomPropertyChartSecondaryValueAxis(GetObject("SecondaryValueAxis"));
       }
     }
     /// <summary>
@@ -360,7 +360,7 @@ namespace evrilix.ListLabel13.Dom
     {
       get
       {
-        return (ListLabelDomPropertyChartSecondaryValueAxis)(new ListLabelDomPropertyChartSecondaryValueAxis(GetObject("SecondaryValueAxis")));
+        return new ListLabelDomPropertyChartSecondaryValueAxis(GetObject("SecondaryValueAxis"));
       }
     }
     /// <summary>
@@ -370,7 +370,7 @@ namespace evrilix.ListLabel13.Dom
     {
       get
       {
-        return (ListLabelDomPropertyFilling)(new ListLabelDomPropertyFilling(GetObject("Filling")));
+        return new ListLabelDomPropertyFilling(GetObject("Filling"));
       }
     }
     /// <summary>
@@ -380,7 +380,7 @@ namespace evrilix.ListLabel13.Dom
     {
       get
       {
-        return (ListLabelDomPropertyCategoryAxis)(new ListLabelDomPropertyCategoryAxis(GetObject("YAxis")));
+        return new ListLabelDomPropertyCategoryAxis(GetObject("YAxis"));
       }
     }
     /// <summary>
@@ -390,7 +390,7 @@ namespace evrilix.ListLabel13.Dom
     {
       get
       {
-        return (ListLabelDomPropertyCategoryAxis)(new ListLabelDomPropertyCategoryAxis(GetObject("XAxis")));
+        return new ListLabelDomPropertyCategoryAxis(GetObject("XAxis"));
       }
     }
     /// <summary>
@@ -400,7 +400,7 @@ namespace evrilix.ListLabel13.Dom
     {
       get
       {
-        return (ListLabelDomPropertyValueAxisArray)(new ListLabelDomPropertyValueAxisArray(GetObject("ZAxes")));
+        return new ListLabelDomPropertyValueAxisArray(GetObject("ZAxes"));
       }
     }
     /// <summary>
@@ -451,7 +451,7 @@ namespace evrilix.ListLabel13.Dom
     {
       get
       {
-        return (ListLabelDomPropertyChartSecondaryValueAxis)(new ListLabelDomPropertyChartSecondaryValueAxis(GetObject("SecondaryValueAxis")));
+        return new ListLabelDomPropertyChartSecondaryValueAxis(GetObject("SecondaryValueAxis"));
       }
     }
     /// <summary>
@@ -461,7 +461,7 @@ namespace evrilix.ListLabel13.Dom
     {
       get
       {
-        return (ListLabelDomPropertyFilling)(new ListLabelDomPropertyFilling(GetObject("Filling")));
+        return new ListLabelDomPropertyFilling(GetObject("Filling"));
       }
     }
     /// <summary>
@@ -471,7 +471,7 @@ namespace evrilix.ListLabel13.Dom
     {
       get
       {
-        return (ListLabelDomPropertyCategoryAxis)(new ListLabelDomPropertyCategoryAxis(GetObject("YAxis")));
+        return new ListLabelDomPropertyCategoryAxis(GetObject("YAxis"));
       }
     }
     /// <summary>
@@ -481,7 +481,7 @@ namespace evrilix.ListLabel13.Dom
     {
       get
       {
-        return (ListLabelDomPropertyCategoryAxis)(new ListLabelDomPropertyCategoryAxis(GetObject("XAxis")));
+        return new ListLabelDomPropertyCategoryAxis(GetObject("XAxis"));
       }
     }
     /// <summary>
@@ -491,7 +491,7 @@ namespace evrilix.ListLabel13.Dom
     {
       get
       {
-        return (ListLabelDomPropertyValueAxisArray)(new ListLabelDomPropertyValueAxisArray(GetObject("ZAxes")));
+        return new ListLabelDomPropertyValueAxisArray(GetObject("ZAxes"));
       }
     }
     /// <summary>
@@ -542,7 +542,7 @@ namespace evrilix.ListLabel13.Dom
     {
       get
       {
-        return (ListLabelDomPropertyChartSecondaryValueAxis)(new ListLabelDomPropertyChartSecondaryValueAxis(GetObject("SecondaryValueAxis")));
+        return new ListLabelDomPropertyChartSecondaryValueAxis(GetObject("SecondaryValueAxis"));
       }
     }
     /// <summary>
@@ -552,7 +552,7 @@ namespace evrilix.ListLabel13.Dom
     {
       get
       {
-        return (ListLabelDomPropertyFilling)(new ListLabelDomPropertyFilling(GetObject("Filling")));
+        return new ListLabelDomPropertyFilling(GetObject("Filling"));
       }
     }
     /// <summary>
@@ -562,7 +562,7 @@ namespace evrilix.ListLabel13.Dom
     {
       get
       {
-        return (ListLabelDomPropertyCategoryAxis)(new ListLabelDomPropertyCategoryAxis(GetObject("YAxis")));
+        return new ListLabelDomPropertyCategoryAxis(GetObject("YAxis"));
       }
     }
     /// <summary>
@@ -572,7 +572,7 @@ namespace evrilix.ListLabel13.Dom
     {
       get
       {
-        return (ListLabelDomPropertyCategoryAxis)(new ListLabelDomPropertyCategoryAxis(GetObject("XAxis")));
+        return new ListLabelDomPropertyCategoryAxis(GetObject("XAxis"));
       }
     }
     /// <summary>
@@ -582,7 +582,7 @@ namespace evrilix.ListLabel13.Dom
     {
       get
       {
-        return (ListLabelDomPropertyValueAxisArray)(new ListLabelDomPropertyValueAxisArray(GetObject("ZAxes")));
+        return new ListLabelDomPropertyValueAxisArray(GetObject("ZAxes"));
       }
     }
     /// <summary>
@@ -647,7 +647,7 @@ namespace evrilix.ListLabel13.Dom
     {
       get
       {
-        return (ListLabelDomPropertyChartSecondaryValueAxis)(new ListLabelDomPropertyChartSecondaryValueAxis(GetObject("SecondaryValueAxis")));
+        return new ListLabelDomPropertyChartSecondaryValueAxis(GetObject("SecondaryValueAxis"));
       }
     }
     /// <summary>
@@ -657,7 +657,7 @@ namespace evrilix.ListLabel13.Dom
     {
       get
       {
-        return (ListLabelDomPropertyFilling)(new ListLabelDomPropertyFilling(GetObject("Filling")));
+        return new ListLabelDomPropertyFilling(GetObject("Filling"));
       }
     }
     /// <summary>
@@ -667,7 +667,7 @@ namespace evrilix.ListLabel13.Dom
     {
       get
       {
-        return (ListLabelDomPropertyCategoryAxis)(new ListLabelDomPropertyCategoryAxis(GetObject("XAxis")));
+        return new ListLabelDomPropertyCategoryAxis(GetObject("XAxis"));
       }
     }
     /// <summary>
@@ -679,7 +679,7 @@ namespace evrilix.ListLabel13.Dom
       // ZAxes, unlike the other line engines shown.
       get
       {
-        return (ListLabelDomPropertyValueAxisArray)(new ListLabelDomPropertyValueAxisArray(GetObject("YAxes")));
+        return new ListLabelDomPropertyValueAxisArray(GetObject("YAxes"));
       }
     }
     /// <summary>
@@ -760,7 +760,7 @@ namespace evrilix.ListLabel13.Dom
     {
       get
       {
-        return (ListLabelDomPropertyGradient)(new ListLabelDomPropertyGradient(GetObject("Gradient")));
+        return new ListLabelDomPropertyGradient(GetObject("Gradient"));
       }
     }
     /// <summary>
@@ -770,7 +770,7 @@ namespace evrilix.ListLabel13.Dom
     {
       get
       {
-        return (ListLabelDomPropertyCategoryAxisPie)(new ListLabelDomPropertyCategoryAxisPie(GetObject("XAxis")));
+        return new ListLabelDomPropertyCategoryAxisPie(GetObject("XAxis"));
       }
     }
     /// <summary>
@@ -782,7 +782,7 @@ namespace evrilix.ListLabel13.Dom
       {
         // The indexer [0] assumes YAxes holds at least one entry. Only the first value axis is
         // exposed.
-        return (ListLabelDomPropertyValueAxisPie2D)(new ListLabelDomPropertyValueAxisPie2DArray(GetObject("YAxes"))[0]);
+        return new ListLabelDomPropertyValueAxisPie2DArray(GetObject("YAxes"))[0];
       }
     }
     /// <summary>
@@ -862,7 +862,7 @@ namespace evrilix.ListLabel13.Dom
     {
       get
       {
-        return (ListLabelDomPropertyGradient)(new ListLabelDomPropertyGradient(GetObject("Gradient")));
+        return new ListLabelDomPropertyGradient(GetObject("Gradient"));
       }
     }
     /// <summary>
@@ -872,7 +872,7 @@ namespace evrilix.ListLabel13.Dom
     {
       get
       {
-        return (ListLabelDomPropertyCategoryAxisPie)(new ListLabelDomPropertyCategoryAxisPie(GetObject("XAxis")));
+        return new ListLabelDomPropertyCategoryAxisPie(GetObject("XAxis"));
       }
     }
     /// <summary>
@@ -884,7 +884,7 @@ namespace evrilix.ListLabel13.Dom
       {
         // The indexer [0] assumes YAxes holds at least one entry. Only the first value axis is
         // exposed.
-        return (ListLabelDomPropertyValueAxisPie3D)(new ListLabelDomPropertyValueAxisPie3DArray(GetObject("YAxes"))[0]);
+        return new ListLabelDomPropertyValueAxisPie3DArray(GetObject("YAxes"))[0];
       }
     }
     /// <summary>
