@@ -164,7 +164,7 @@ namespace evrilix.ListLabel13
             /// <summary>
             /// The new action is inserted before the menu item given in <see cref="MenuHierarchy"/>.
             /// </summary>
-            Insert = (int)0x10000000
+            Insert = 0x10000000
         }
 
         /// <summary>
@@ -476,7 +476,6 @@ namespace evrilix.ListLabel13
         public class DesignerActionEnumerator : IEnumerator
         {
             IEnumerator baseEnumerator;
-            IEnumerable temp;
 
             /// <summary>
             /// Default Consructor.
@@ -486,8 +485,7 @@ namespace evrilix.ListLabel13
             {
                 // The cast to IEnumerable reaches CollectionBase's own enumerator; calling
                 // GetEnumerator on the collection directly would recurse into this class.
-                temp = ((IEnumerable)(mappings));
-                this.baseEnumerator = temp.GetEnumerator();
+                this.baseEnumerator = ((IEnumerable)mappings).GetEnumerator();
             }
 
             /// <summary>
@@ -604,7 +602,7 @@ namespace evrilix.ListLabel13
         /// <param name="index">Index number to start insertion.</param>
         public void CopyTo(DesignerAction[] array, int index)
         {
-            ((ICollection)(List)).CopyTo(array, index);
+            List.CopyTo(array, index);
         }
 
         /// <summary>
@@ -829,7 +827,7 @@ namespace evrilix.ListLabel13
             // depends on a job left open by PrepareListBox.
             CtlJobOpen();
             // The rectangle is passed as a pointer to the native RECT buffer.
-            CtlPaintPushButtonBMP(device, Convert.ToInt32(iconId), 0, rectPtr, true);
+            CtlPaintPushButtonBMP(device, iconId, 0, rectPtr, true);
             // The HDC must be released before any further managed drawing on this Graphics; a
             // Graphics with an outstanding HDC throws on GDI+ calls.
             graphics.ReleaseHdc(device);
